@@ -3,7 +3,12 @@
 // wrappers call. It does the real work on the caller's input; see README.md.
 #include "CeeCore.h"
 #include <algorithm>
+#include <cerrno>
 #include <climits>
+#include <cstring>
+#include <fstream>
+#include <sstream>
+#include <zlib.h>
 
 typedef std::vector<int> ElementTypeArr;
 
@@ -153,6 +158,265 @@ static bool give(const ElementBlock* b, unsigned g, IntArr Group::*list, IntArr*
   return true;
 }
 
+
+// Reads or writes the stand-in's own file format: a number as 4 bytes in memory order, or as
+// decimal text and a space; bytes as their count, then themselves (and a newline in text).
+struct Arc {
+  bool reading, text;
+  std::string data;
+  size_t pos = 0;
+  bool bad = false;
+
+  void num(int& v) {
+    if (!reading) {
+      if (text) data += std::to_string(v) + ' ';
+      else data.append((const char*)&v, 4);
+    } else if (text) {
+      char* end;
+      errno = 0;
+      long x = strtol(data.c_str() + pos, &end, 10);
+      bad |= end == data.c_str() + pos || *end != ' ' || errno || x < INT_MIN || x > INT_MAX;
+      pos = bad ? data.size() : end + 1 - data.c_str();
+      v = x;
+    } else if (!(bad |= pos + 4 > data.size())) {
+      memcpy(&v, data.data() + pos, 4);
+      pos += 4;
+    }
+  }
+  void num(unsigned& v) { num(reinterpret_cast<int&>(v)); }
+  void flag(bool& b) {
+    int v = b;
+    num(v);
+    b = v;
+  }
+  // A count of items that each take at least one byte.
+  size_t count(size_t n) {
+    int c = n;
+    num(c);
+    if (reading && (c < 0 || pos + c > data.size())) bad = true;
+    return bad ? 0 : c;
+  }
+  void bytes(std::string& s) {
+    size_t n = count(s.size());
+    if (!reading) data += s + (text ? "\n" : "");
+    else if (!(bad |= pos + n + text > data.size())) s = data.substr(pos, n), pos += n + text;
+  }
+  void str(u16& s) {
+    std::string u = toUtf8(s);
+    bytes(u);
+    if (reading) s = fromUtf8(u);
+  }
+  void ints(IntArr& v) {
+    v.resize(count(v.size()));
+    for (int& x : v) num(x);
+  }
+};
+
+// Reads or writes a list; a reader's items start empty.
+template<class T, class F> static void list(Arc& a, std::vector<T>& v, F each) {
+  v.resize(a.count(v.size()));
+  for (T& x : v) each(x);
+}
+template<class T> static T& own(Ref<T>& r) {
+  if (!r.p) r = Ref<T>(new T, false);
+  return *r.p;
+}
+
+static void io(Arc& a, ElementBlock& b) {
+  a.num(b.id);
+  a.flag(b.withIds);
+  a.flag(b.referNodesByIds);
+  a.num(b.nodeBlockId);
+  list(a, b.groups, [&](Group& g) {
+    a.num(g.type);
+    a.num(g.first);
+    a.num(g.count);
+    for (IntArr* l : {&g.nodes, &g.ids, &g.faceCounts, &g.faceNodeCounts, &g.localNodes, &g.elementNodeCounts}) a.ints(*l);
+  });
+}
+
+struct Database : RefCountedObject {
+  int id = 0;
+  u16 name;
+  bool writable = false;
+  std::vector<Ref<Block>> blocks;
+};
+
+struct Case : RefCountedObject {
+  int id = 0, databaseId = 0;
+  u16 name, description;
+  bool writable = false;
+  std::vector<std::pair<u16, Ref<Image>>> images;
+  Ref<Image> snapshot;
+  Ref<PropertySetCollection> properties;
+};
+
+static void io(Arc& a, Image& i) {
+  a.num(i.width);
+  a.num(i.height);
+}
+static void io(Arc& a, PropertySetCollection& c) {
+  list(a, c.sets, [&](Ref<PropertySet>& r) {
+    PropertySet& p = own(r);
+    std::vector<std::pair<u16, u16>> values(p.values.begin(), p.values.end());
+    a.str(p.classType);
+    list(a, values, [&](std::pair<u16, u16>& v) { a.str(v.first), a.str(v.second); });
+    p.values = std::map<u16, u16>(values.begin(), values.end());
+  });
+}
+// An object that may be missing: a flag, then the object.
+template<class T> static void optional(Arc& a, Ref<T>& r) {
+  bool present = r.p;
+  a.flag(present);
+  if (present) io(a, own(r));
+}
+
+struct FileSettings {
+  bool binary = true, signature = false;
+  int level = 0;
+  Str vendor, application, password;
+};
+
+struct File : RefCountedObject {
+  FileSettings settings;
+  bool isOpen = false, writable = false;
+  std::string path;
+  std::vector<Ref<Database>> databases;
+  std::vector<Ref<Case>> cases;
+  std::vector<std::pair<u16, u16>> texts;
+
+  // Everything added through the API.
+  void body(Arc& a) {
+    list(a, databases, [&](Ref<Database>& r) {
+      Database& d = own(r);
+      a.num(d.id);
+      a.str(d.name);
+      list(a, d.blocks, [&](Ref<Block>& b) {
+        if (!b.p) b = Ref<Block>(new ElementBlock, false);
+        io(a, static_cast<ElementBlock&>(*b.p));
+      });
+    });
+    list(a, cases, [&](Ref<Case>& r) {
+      Case& c = own(r);
+      a.num(c.id);
+      a.num(c.databaseId);
+      a.str(c.name);
+      a.str(c.description);
+      list(a, c.images, [&](std::pair<u16, Ref<Image>>& i) { a.str(i.first), io(a, own(i.second)); });
+      optional(a, c.snapshot);
+      optional(a, c.properties);
+    });
+    list(a, texts, [&](std::pair<u16, u16>& t) { a.str(t.first), a.str(t.second); });
+  }
+
+  // Leaves the file closed, its databases and cases read-only.
+  void reset() {
+    for (auto& d : databases) d->writable = false;
+    for (auto& c : cases) c->writable = false;
+    databases.clear();
+    cases.clear();
+    texts.clear();
+    isOpen = writable = false;
+  }
+
+  static constexpr const char* marker = "VTFx stand-in file\n";
+
+  bool save() {
+    Arc b{false, !settings.binary}, head{false, true};
+    body(b);
+    std::string stored = b.data;
+    int size = stored.size(), level = settings.level;
+    if (level >= 1 && level <= 9) {
+      uLongf n = compressBound(size);
+      stored.resize(n);
+      compress2((Bytef*)&stored[0], &n, (const Bytef*)b.data.data(), size, level);
+      stored.resize(n);
+    }
+    head.flag(settings.binary);
+    head.flag(settings.signature);
+    head.num(settings.level);
+    head.str(settings.vendor.s);
+    head.str(settings.application.s);
+    head.num(size);
+    head.bytes(stored);
+    unsigned crc = crc32(0, (const Bytef*)stored.data(), stored.size());
+    if (settings.signature) head.num(crc);
+    std::ofstream out(path, std::ios::binary);
+    out << marker << head.data;
+    return out.good();
+  }
+
+  bool load(const Str* name, bool forAppend) {
+    reset();
+    path = toUtf8(text(name));
+    std::ifstream in(path, std::ios::binary);
+    std::stringstream all;
+    all << in.rdbuf();
+    std::string content = all.str();
+    if (content.compare(0, strlen(marker), marker) != 0) return false;
+    Arc head{true, true, content.substr(strlen(marker))};
+    FileSettings s;
+    int size;
+    std::string stored;
+    unsigned crc = 0;
+    head.flag(s.binary);
+    head.flag(s.signature);
+    head.num(s.level);
+    head.str(s.vendor.s);
+    head.str(s.application.s);
+    head.num(size);
+    head.bytes(stored);
+    if (s.signature) head.num(crc);
+    if (head.bad || size < 0 || (s.signature && crc != crc32(0, (const Bytef*)stored.data(), stored.size()))) return false;
+    if (s.level >= 1 && s.level <= 9) {
+      std::string raw(size, '\0');
+      uLongf n = size;
+      if (uncompress((Bytef*)&raw[0], &n, (const Bytef*)stored.data(), stored.size()) != Z_OK || n != (uLongf)size) return false;
+      stored = raw;
+    }
+    Arc b{true, !s.binary, stored};
+    body(b);
+    if (b.bad || b.pos != stored.size()) {
+      reset();
+      return false;
+    }
+    settings = s;
+    isOpen = true;
+    writable = forAppend;
+    for (auto& d : databases) d->writable = writable;
+    for (auto& c : cases) c->writable = writable;
+    return true;
+  }
+
+  // Adds a database or case to a writable file, raising where it can't.
+  template<class T> static T* add(File* f, std::vector<Ref<T>> File::*list, int id) {
+    if (!f || !f->writable) raiseArgument("the file is null, closed or read-only");
+    else if (std::any_of((f->*list).begin(), (f->*list).end(), [&](const Ref<T>& x) { return x->id == id; })) raiseArgument("the id is already in use");
+    else {
+      T* x = new T;
+      x->id = id;
+      x->writable = true;
+      (f->*list).push_back(Ref<T>(x));
+      return x;
+    }
+    return nullptr;
+  }
+
+  template<class T> int unusedId(const std::vector<Ref<T>>& v) const {
+    int id = 1;
+    while (std::any_of(v.begin(), v.end(), [&](const Ref<T>& x) { return x->id == id; })) id++;
+    return id;
+  }
+};
+
+static const unsigned version = 10000;
+static bool initialized;
+static Ref<PropertySet> configuration;
+struct VTFxComponent {};
+
+template<class T> static T* at(const std::vector<Ref<T>>& v, unsigned i) { return i < v.size() ? v[i].p : nullptr; }
+static Str* copy(const u16& s) { return new Str{s}; }
+
 extern "C" {
 
 void delete_ElementTypeArr(ElementTypeArr* a) { delete a; }
@@ -274,5 +538,132 @@ UIntArr* ElementBlock_elementSurface(int t, unsigned i) {
   return out;
 }
 RefCountedObject* ElementBlock_SWIGUpcast(ElementBlock* b) { return b; }
+
+void delete_VTFxComponent(VTFxComponent* c) { delete c; }
+unsigned VTFxComponent_isInitialized() { return initialized; }
+unsigned VTFxComponent_initialize(const Instance* instance) {
+  if (instance) initialized = true;
+  return instance != nullptr;
+}
+unsigned VTFxComponent_isEvaluationVersion() { return true; }
+int VTFxComponent_licenseNumber() { return 0; }
+unsigned VTFxComponent_version() { return version; }
+Str* VTFxComponent_versionString() {
+  return copy(fromUtf8(std::to_string(version / 10000) + "." + std::to_string(version / 100 % 100) + "." + std::to_string(version % 100)));
+}
+void VTFxComponent_internal_configureComponent(PropertySet* p) { configuration = Ref<PropertySet>(p); }
+
+void delete_FileSettings(FileSettings* s) { delete s; }
+FileSettings* new_FileSettings() { return new FileSettings; }
+void FileSettings_Binary_set(FileSettings* s, unsigned v) { s->binary = v; }
+unsigned FileSettings_Binary_get(const FileSettings* s) { return s->binary; }
+void FileSettings_CreateDigitalSignature_set(FileSettings* s, unsigned v) { s->signature = v; }
+unsigned FileSettings_CreateDigitalSignature_get(const FileSettings* s) { return s->signature; }
+void FileSettings_CompressionLevel_set(FileSettings* s, int v) { s->level = v; }
+int FileSettings_CompressionLevel_get(const FileSettings* s) { return s->level; }
+void FileSettings_VendorName_set(FileSettings* s, const Str* v) { s->vendor.s = text(v); }
+Str* FileSettings_VendorName_get(FileSettings* s) { return &s->vendor; }
+void FileSettings_ApplicationName_set(FileSettings* s, const Str* v) { s->application.s = text(v); }
+Str* FileSettings_ApplicationName_get(FileSettings* s) { return &s->application; }
+void FileSettings_Password_set(FileSettings* s, const Str* v) { s->password.s = text(v); }
+Str* FileSettings_Password_get(FileSettings* s) { return &s->password; }
+
+void delete_File(File* f) { f->release(); }
+File* new_File() { return new File; }
+unsigned File_open(File* f, const Str* name) { return f->load(name, false); }
+unsigned File_openForAppend(File* f, const Str* name) { return f->load(name, true); }
+unsigned File_create(File* f, const Str* name, const FileSettings* settings) {
+  f->reset();
+  f->path = toUtf8(text(name));
+  f->settings = settings ? *settings : FileSettings();
+  if (!std::ofstream(f->path, std::ios::binary)) return false;
+  return f->isOpen = f->writable = true;
+}
+unsigned File_close(File* f) {
+  bool ok = f->isOpen && (!f->writable || f->save());
+  f->reset();
+  return ok;
+}
+unsigned File_DatabaseCount_get(const File* f) { return f->databases.size(); }
+unsigned File_FileCaseCount_get(const File* f) { return f->cases.size(); }
+Str* File_userTextFileName(const File* f, unsigned i) { return copy(i < f->texts.size() ? f->texts[i].first : u16()); }
+Str* File_userTextFileContent(const File* f, unsigned i) { return copy(i < f->texts.size() ? f->texts[i].second : u16()); }
+unsigned File_UserTextFileCount_get(const File* f) { return f->texts.size(); }
+unsigned File_addUserTextFile(File* f, const Str* name, const Str* content) {
+  if (!f->writable || text(name).empty()) return false;
+  f->texts.emplace_back(text(name), text(content));
+  return true;
+}
+int File_unusedDatabaseId(const File* f) { return f->unusedId(f->databases); }
+Database* File_database(const File* f, unsigned i) { return at(f->databases, i); }
+int File_unusedFileCaseId(const File* f) { return f->unusedId(f->cases); }
+Case* File_fileCase(const File* f, unsigned i) { return at(f->cases, i); }
+FileSettings* File_settings(File* f) { return &f->settings; }
+unsigned File_isVTFxFile(const Str* name) {
+  std::ifstream in(toUtf8(text(name)), std::ios::binary);
+  std::string start(strlen(File::marker), '\0');
+  return in.read(&start[0], start.size()) && start == File::marker;
+}
+RefCountedObject* File_SWIGUpcast(File* f) { return f; }
+
+void delete_Database(Database* d) { d->release(); }
+Database* new_Database(File* f, const Str* name, int id) {
+  Database* d = File::add(f, &File::databases, id);
+  if (d) d->name = text(name);
+  return d;
+}
+unsigned Database_writeBlock(Database* d, Block* b) {
+  if (!b || !b->valid() || !d->writable) return false;
+  for (auto& x : d->blocks)
+    if (x->type == b->type && x->id == b->id) return false;
+  d->blocks.push_back(Ref<Block>(b));
+  return true;
+}
+// The blocks of one type, in the order they were written.
+static std::vector<Ref<Block>> ofType(const Database* d, int type) {
+  std::vector<Ref<Block>> v;
+  for (auto& b : d->blocks)
+    if (b->type == type) v.push_back(b);
+  return v;
+}
+unsigned Database_blockCount(const Database* d, int type) { return ofType(d, type).size(); }
+Block* Database_blockByIndex(const Database* d, int type, unsigned i) { return at(ofType(d, type), i); }
+Block* Database_blockById(const Database* d, int type, int id) {
+  for (auto& b : d->blocks)
+    if (b->type == type && b->id == id) return b.p;
+  return nullptr;
+}
+int Database_Id_get(const Database* d) { return d->id; }
+Str* Database_Name_get(const Database* d) { return copy(d->name); }
+RefCountedObject* Database_SWIGUpcast(Database* d) { return d; }
+
+void delete_Case(Case* c) { c->release(); }
+Case* new_Case(File* f, const Str* name, int id, int databaseId) {
+  Case* c = File::add(f, &File::cases, id);
+  if (c) c->name = text(name), c->databaseId = databaseId;
+  return c;
+}
+int Case_databaseId(const Case* c) { return c->databaseId; }
+Str* Case_imageName(const Case* c, unsigned i) { return copy(i < c->images.size() ? c->images[i].first : u16()); }
+Image* Case_image(const Case* c, unsigned i) { return i < c->images.size() ? c->images[i].second.p : nullptr; }
+unsigned Case_addImage(Case* c, const Str* name, Image* image) {
+  if (text(name).empty() || !image || !c->writable) return false;
+  c->images.emplace_back(text(name), Ref<Image>(image));
+  return true;
+}
+PropertySetCollection* Case_properties(const Case* c) { return c->properties.p; }
+unsigned Case_setProperties(Case* c, PropertySetCollection* p) {
+  if (p) c->properties = Ref<PropertySetCollection>(p);
+  return p != nullptr;
+}
+int Case_Id_get(const Case* c) { return c->id; }
+void Case_Name_set(Case* c, const Str* v) { c->name = text(v); }
+Str* Case_Name_get(const Case* c) { return copy(c->name); }
+void Case_Description_set(Case* c, const Str* v) { c->description = text(v); }
+Str* Case_Description_get(const Case* c) { return copy(c->description); }
+void Case_Snapshot_set(Case* c, Image* image) { c->snapshot = Ref<Image>(image); }
+Image* Case_Snapshot_get(const Case* c) { return c->snapshot.p; }
+unsigned Case_ImageCount_get(const Case* c) { return c->images.size(); }
+RefCountedObject* Case_SWIGUpcast(Case* c) { return c; }
 
 }
