@@ -132,9 +132,9 @@ static Str* arg(const Str* p, u16 a, int fieldWidth, char16_t fill) {
 
 static u16 number(long long n) { return fromUtf8(std::to_string(n)); }
 
-template<class A> static bool inRange(const A& a, int index) {
-  if (index >= 0 && (size_t)index < a.size()) return true;
-  raiseOutOfRange("index is out of range");
+bool fits(size_t n, long index, long count) {
+  if (index >= 0 && count >= 0 && (size_t)(index + count) <= n) return true;
+  raiseOutOfRange("index or count is out of range");
   return false;
 }
 
@@ -257,17 +257,17 @@ unsigned Str_Size_get(const Str* s) { return text(s).size(); }
 
 void delete_StrArr(StrArr* a) { delete a; }
 unsigned StrArr_size(const StrArr* a) { return a->size(); }
-Str* StrArr_getitem(const StrArr* a, int i) { return inRange(*a, i) ? newStr((*a)[i]) : nullptr; }
+Str* StrArr_getitem(const StrArr* a, int i) { return fits(a->size(), i) ? newStr((*a)[i]) : nullptr; }
 
 void delete_IntArr(IntArr* a) { delete a; }
 IntArr* new_IntArr() { return new IntArr; }
 void IntArr_Add(IntArr* a, int x) { a->push_back(x); }
 unsigned IntArr_size(const IntArr* a) { return a->size(); }
-int IntArr_getitem(const IntArr* a, int i) { return inRange(*a, i) ? (*a)[i] : 0; }
+int IntArr_getitem(const IntArr* a, int i) { return fits(a->size(), i) ? (*a)[i] : 0; }
 
 void delete_UIntArr(UIntArr* a) { delete a; }
 unsigned UIntArr_size(const UIntArr* a) { return a->size(); }
-unsigned UIntArr_getitem(const UIntArr* a, int i) { return inRange(*a, i) ? (*a)[i] : 0; }
+unsigned UIntArr_getitem(const UIntArr* a, int i) { return fits(a->size(), i) ? (*a)[i] : 0; }
 
 void delete_Instance(Instance* i) { delete i; }
 Instance* new_Instance() { return new Instance; }

@@ -18,6 +18,8 @@ struct Instance {};
 // Native code reports errors through the callbacks that the managed side registered.
 void raiseArgument(const char* message);
 void raiseOutOfRange(const char* message);
+// Raises unless count items from index lie within a list of size n.
+bool fits(size_t n, long index, long count = 1);
 
 // A null Str reads as empty text.
 const u16& text(const Str* s);

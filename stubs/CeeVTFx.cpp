@@ -51,13 +51,6 @@ static int shapeOf(int t) {
   return t >= 0 && t < POLYHEDRONS ? s[t] : -1;
 }
 
-// Raises unless count items from index lie within a list of size n.
-static bool fits(size_t n, long index, long count = 1) {
-  if (index >= 0 && count >= 0 && (size_t)(index + count) <= n) return true;
-  raiseOutOfRange("index or count is out of range");
-  return false;
-}
-
 struct Block : RefCountedObject {
   int id = 0, type = ELEMENTS;
   virtual bool valid() const { return id >= 0; }
@@ -271,6 +264,8 @@ template<class T> static void optional(Arc& a, Ref<T>& r) {
   if (present) io(a, own(r));
 }
 
+static unsigned checksum(const std::string& s) { return crc32(0, (const Bytef*)s.data(), s.size()); }
+
 struct FileSettings {
   bool binary = true, signature = false;
   int level = 0;
@@ -339,7 +334,7 @@ struct File : RefCountedObject {
     head.str(settings.application.s);
     head.num(size);
     head.bytes(stored);
-    unsigned crc = crc32(0, (const Bytef*)stored.data(), stored.size());
+    unsigned crc = checksum(stored);
     if (settings.signature) head.num(crc);
     std::ofstream out(path, std::ios::binary);
     out << marker << head.data;
@@ -367,7 +362,7 @@ struct File : RefCountedObject {
     head.num(size);
     head.bytes(stored);
     if (s.signature) head.num(crc);
-    if (head.bad || size < 0 || (s.signature && crc != crc32(0, (const Bytef*)stored.data(), stored.size()))) return false;
+    if (head.bad || size < 0 || (s.signature && crc != checksum(stored))) return false;
     if (s.level >= 1 && s.level <= 9) {
       std::string raw(size, '\0');
       uLongf n = size;
