@@ -228,6 +228,7 @@ public class FileTests {
   public void ErrorPaths() {
     Assert.False(VTFxComponent.initialize(null));
     Assert.False(new File().open(NewPath()));
+    Assert.False(new File().create(System.IO.Path.Combine(NewPath(), "missing-folder", "a.vtfx"), null));
     string other = NewPath();
     System.IO.File.WriteAllText(other, "not a result file");
     Assert.False(File.isVTFxFile(other));
