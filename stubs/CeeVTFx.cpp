@@ -316,6 +316,19 @@ struct File : RefCountedObject {
 
   static constexpr const char* marker = "VTFx stand-in file\n";
 
+  // After the marker: the settings (never the password), the body's size before compression,
+  // the body as stored and, in a signed file, its checksum.
+  static void header(Arc& a, FileSettings& s, int& size, std::string& stored, unsigned& crc) {
+    a.flag(s.binary);
+    a.flag(s.signature);
+    a.num(s.level);
+    a.str(s.vendor.s);
+    a.str(s.application.s);
+    a.num(size);
+    a.bytes(stored);
+    if (s.signature) a.num(crc);
+  }
+
   bool save() {
     Arc b{false, !settings.binary}, head{false, true};
     body(b);
@@ -327,15 +340,8 @@ struct File : RefCountedObject {
       compress2((Bytef*)&stored[0], &n, (const Bytef*)b.data.data(), size, level);
       stored.resize(n);
     }
-    head.flag(settings.binary);
-    head.flag(settings.signature);
-    head.num(settings.level);
-    head.str(settings.vendor.s);
-    head.str(settings.application.s);
-    head.num(size);
-    head.bytes(stored);
     unsigned crc = checksum(stored);
-    if (settings.signature) head.num(crc);
+    header(head, settings, size, stored, crc);
     std::ofstream out(path, std::ios::binary);
     out << marker << head.data;
     return out.good();
@@ -354,14 +360,7 @@ struct File : RefCountedObject {
     int size;
     std::string stored;
     unsigned crc = 0;
-    head.flag(s.binary);
-    head.flag(s.signature);
-    head.num(s.level);
-    head.str(s.vendor.s);
-    head.str(s.application.s);
-    head.num(size);
-    head.bytes(stored);
-    if (s.signature) head.num(crc);
+    header(head, s, size, stored, crc);
     if (head.bad || size < 0 || (s.signature && crc != checksum(stored))) return false;
     if (s.level >= 1 && s.level <= 9) {
       std::string raw(size, '\0');
@@ -383,10 +382,14 @@ struct File : RefCountedObject {
     return true;
   }
 
+  template<class T> static bool used(const std::vector<Ref<T>>& v, int id) {
+    return std::any_of(v.begin(), v.end(), [&](const Ref<T>& x) { return x->id == id; });
+  }
+
   // Adds a database or case to a writable file, raising where it can't.
   template<class T> static T* add(File* f, std::vector<Ref<T>> File::*list, int id) {
     if (!f || !f->writable) raiseArgument("the file is null, closed or read-only");
-    else if (std::any_of((f->*list).begin(), (f->*list).end(), [&](const Ref<T>& x) { return x->id == id; })) raiseArgument("the id is already in use");
+    else if (used(f->*list, id)) raiseArgument("the id is already in use");
     else {
       T* x = new T;
       x->id = id;
@@ -399,7 +402,7 @@ struct File : RefCountedObject {
 
   template<class T> int unusedId(const std::vector<Ref<T>>& v) const {
     int id = 1;
-    while (std::any_of(v.begin(), v.end(), [&](const Ref<T>& x) { return x->id == id; })) id++;
+    while (used(v, id)) id++;
     return id;
   }
 };
@@ -607,13 +610,6 @@ Database* new_Database(File* f, const Str* name, int id) {
   if (d) d->name = text(name);
   return d;
 }
-unsigned Database_writeBlock(Database* d, Block* b) {
-  if (!b || !b->valid() || !d->writable) return false;
-  for (auto& x : d->blocks)
-    if (x->type == b->type && x->id == b->id) return false;
-  d->blocks.push_back(Ref<Block>(b));
-  return true;
-}
 // The blocks of one type, in the order they were written.
 static std::vector<Ref<Block>> ofType(const Database* d, int type) {
   std::vector<Ref<Block>> v;
@@ -627,6 +623,11 @@ Block* Database_blockById(const Database* d, int type, int id) {
   for (auto& b : d->blocks)
     if (b->type == type && b->id == id) return b.p;
   return nullptr;
+}
+unsigned Database_writeBlock(Database* d, Block* b) {
+  if (!b || !b->valid() || !d->writable || Database_blockById(d, b->type, b->id)) return false;
+  d->blocks.push_back(Ref<Block>(b));
+  return true;
 }
 int Database_Id_get(const Database* d) { return d->id; }
 Str* Database_Name_get(const Database* d) { return copy(d->name); }
