@@ -38,7 +38,7 @@ static locale_t unicode() {
 }
 static bool space(char16_t c) { return iswspace_l(c, unicode()); }
 
-static Str* newStr(u16 s) { return new Str{std::move(s)}; }
+Str* newStr(u16 s) { return new Str{std::move(s)}; }
 
 static u16 trim(const u16& s, bool left, bool right) {
   size_t b = 0, e = s.size();

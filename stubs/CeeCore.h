@@ -23,6 +23,8 @@ bool fits(size_t n, long index, long count = 1);
 
 // A null Str reads as empty text.
 const u16& text(const Str* s);
+// A new Str holding s, for the caller to own.
+Str* newStr(u16 s);
 std::string toUtf8(const u16& s);
 u16 fromUtf8(const std::string& s);
 

@@ -413,7 +413,6 @@ static Ref<PropertySet> configuration;
 struct VTFxComponent {};
 
 template<class T> static T* at(const std::vector<Ref<T>>& v, unsigned i) { return i < v.size() ? v[i].p : nullptr; }
-static Str* copy(const u16& s) { return new Str{s}; }
 
 extern "C" {
 
@@ -547,7 +546,7 @@ unsigned VTFxComponent_isEvaluationVersion() { return true; }
 int VTFxComponent_licenseNumber() { return 0; }
 unsigned VTFxComponent_version() { return version; }
 Str* VTFxComponent_versionString() {
-  return copy(fromUtf8(std::to_string(version / 10000) + "." + std::to_string(version / 100 % 100) + "." + std::to_string(version % 100)));
+  return newStr(fromUtf8(std::to_string(version / 10000) + "." + std::to_string(version / 100 % 100) + "." + std::to_string(version % 100)));
 }
 void VTFxComponent_internal_configureComponent(PropertySet* p) { configuration = Ref<PropertySet>(p); }
 
@@ -584,8 +583,8 @@ unsigned File_close(File* f) {
 }
 unsigned File_DatabaseCount_get(const File* f) { return f->databases.size(); }
 unsigned File_FileCaseCount_get(const File* f) { return f->cases.size(); }
-Str* File_userTextFileName(const File* f, unsigned i) { return copy(i < f->texts.size() ? f->texts[i].first : u16()); }
-Str* File_userTextFileContent(const File* f, unsigned i) { return copy(i < f->texts.size() ? f->texts[i].second : u16()); }
+Str* File_userTextFileName(const File* f, unsigned i) { return newStr(i < f->texts.size() ? f->texts[i].first : u16()); }
+Str* File_userTextFileContent(const File* f, unsigned i) { return newStr(i < f->texts.size() ? f->texts[i].second : u16()); }
 unsigned File_UserTextFileCount_get(const File* f) { return f->texts.size(); }
 unsigned File_addUserTextFile(File* f, const Str* name, const Str* content) {
   if (!f->writable || text(name).empty()) return false;
@@ -630,7 +629,7 @@ unsigned Database_writeBlock(Database* d, Block* b) {
   return true;
 }
 int Database_Id_get(const Database* d) { return d->id; }
-Str* Database_Name_get(const Database* d) { return copy(d->name); }
+Str* Database_Name_get(const Database* d) { return newStr(d->name); }
 RefCountedObject* Database_SWIGUpcast(Database* d) { return d; }
 
 void delete_Case(Case* c) { c->release(); }
@@ -640,7 +639,7 @@ Case* new_Case(File* f, const Str* name, int id, int databaseId) {
   return c;
 }
 int Case_databaseId(const Case* c) { return c->databaseId; }
-Str* Case_imageName(const Case* c, unsigned i) { return copy(i < c->images.size() ? c->images[i].first : u16()); }
+Str* Case_imageName(const Case* c, unsigned i) { return newStr(i < c->images.size() ? c->images[i].first : u16()); }
 Image* Case_image(const Case* c, unsigned i) { return i < c->images.size() ? c->images[i].second.p : nullptr; }
 unsigned Case_addImage(Case* c, const Str* name, Image* image) {
   if (text(name).empty() || !image || !c->writable) return false;
@@ -654,9 +653,9 @@ unsigned Case_setProperties(Case* c, PropertySetCollection* p) {
 }
 int Case_Id_get(const Case* c) { return c->id; }
 void Case_Name_set(Case* c, const Str* v) { c->name = text(v); }
-Str* Case_Name_get(const Case* c) { return copy(c->name); }
+Str* Case_Name_get(const Case* c) { return newStr(c->name); }
 void Case_Description_set(Case* c, const Str* v) { c->description = text(v); }
-Str* Case_Description_get(const Case* c) { return copy(c->description); }
+Str* Case_Description_get(const Case* c) { return newStr(c->description); }
 void Case_Snapshot_set(Case* c, Image* image) { c->snapshot = Ref<Image>(image); }
 Image* Case_Snapshot_get(const Case* c) { return c->snapshot.p; }
 unsigned Case_ImageCount_get(const Case* c) { return c->images.size(); }
