@@ -56,13 +56,9 @@ public class Case : RefCountedObject {
     if (CeeVTFx_modulePINVOKE.SWIGPendingException.Pending) throw CeeVTFx_modulePINVOKE.SWIGPendingException.Retrieve();
     // A zero native pointer is returned as null.
     Image ret = (cPtr == IntPtr.Zero) ? null : new Image(cPtr, true);
-    // checkenternalret is always false, so every non-null result gets an added reference matching
-    // this wrapper's ownership.
+    // Every non-null result gets an added reference matching this wrapper's ownership.
     if (ret != null) {
-      bool checkenternalret = false;
-      if (!checkenternalret) {
-        ret.addRef();
-      }
+      ret.addRef();
     }
     return ret;
   }
@@ -79,10 +75,7 @@ public class Case : RefCountedObject {
     // Same null and reference handling as image().
     PropertySetCollection ret = (cPtr == IntPtr.Zero) ? null : new PropertySetCollection(cPtr, true);
     if (ret != null) {
-      bool checkenternalret = false;
-      if (!checkenternalret) {
-        ret.addRef();
-      }
+      ret.addRef();
     }
     return ret;
   }

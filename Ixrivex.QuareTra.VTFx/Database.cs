@@ -56,14 +56,10 @@ public class Database : RefCountedObject {
   public Block blockByIndex(Block.BlockType blockType, uint blockIndex) {
     IntPtr cPtr = CeeVTFx_modulePINVOKE.Database_blockByIndex(swigCPtr, (int)blockType, blockIndex);
     if (CeeVTFx_modulePINVOKE.SWIGPendingException.Pending) throw CeeVTFx_modulePINVOKE.SWIGPendingException.Retrieve();
-    // A zero pointer returns null. Otherwise the owning wrapper gets an added reference, since
-    // checkenternalret is always false.
+    // A zero pointer returns null. Otherwise the owning wrapper gets an added reference.
     Block ret = (cPtr == IntPtr.Zero) ? null : new Block(cPtr, true);
     if (ret != null) {
-      bool checkenternalret = false;
-      if (!checkenternalret) {
-        ret.addRef();
-      }
+      ret.addRef();
     }
     return ret;
   }
@@ -74,10 +70,7 @@ public class Database : RefCountedObject {
     // Same null and reference handling as blockByIndex.
     Block ret = (cPtr == IntPtr.Zero) ? null : new Block(cPtr, true);
     if (ret != null) {
-      bool checkenternalret = false;
-      if (!checkenternalret) {
-        ret.addRef();
-      }
+      ret.addRef();
     }
     return ret;
   }
