@@ -177,14 +177,14 @@ StrArr* Str_split__SWIG_1(const Str* s) { return new StrArr(split(text(s), isSpa
 
 unsigned Str_find__SWIG_0(const Str* s, const Str* str, unsigned start) {
   size_t i = text(s).find(text(str), start);
-  return i == u16::npos ? 0xFFFFFFFF : (unsigned)i;
+  return i == u16::npos ? UINT_MAX : (unsigned)i;
 }
 unsigned Str_find__SWIG_1(const Str* s, const Str* str) { return Str_find__SWIG_0(s, str, 0); }
 unsigned Str_startsWith(const Str* s, const Str* str) { return text(s).compare(0, text(str).size(), text(str)) == 0; }
 Str* Str_subStr__SWIG_0(const Str* s, unsigned start, unsigned length) {
   return newStr(start < text(s).size() ? text(s).substr(start, length) : u16());
 }
-Str* Str_subStr__SWIG_1(const Str* s, unsigned start) { return Str_subStr__SWIG_0(s, start, 0xFFFFFFFF); }
+Str* Str_subStr__SWIG_1(const Str* s, unsigned start) { return Str_subStr__SWIG_0(s, start, UINT_MAX); }
 void Str_replace(Str* s, const Str* before, const Str* after) {
   u16 b = text(before), a = text(after);
   if (b.empty()) return;
@@ -248,7 +248,7 @@ Str* Str_arg__SWIG_16(const Str* s, float a) { return Str_arg__SWIG_21(s, a); }
 
 void Str_swap(Str* s, Str* other) { s->s.swap(other->s); }
 unsigned Str_matches(const Str* s, const Str* wildcard) { return matches(text(s).c_str(), text(wildcard).c_str()); }
-unsigned Str_npos_get() { return 0xFFFFFFFF; }
+unsigned Str_npos_get() { return UINT_MAX; }
 void Str_add(Str* s, const Str* other) { s->s += text(other); }
 unsigned Str_lessThan(const Str* s, const Str* other) { return text(s) < text(other); }
 unsigned Str_moreThan(const Str* s, const Str* other) { return text(s) > text(other); }

@@ -163,7 +163,7 @@ struct Arc {
   void num(int& v) {
     if (!reading) {
       if (text) data += std::to_string(v) + ' ';
-      else data.append((const char*)&v, 4);
+      else data.append((const char*)&v, sizeof v);
     } else if (text) {
       char* end;
       errno = 0;
@@ -171,9 +171,9 @@ struct Arc {
       bad |= end == data.c_str() + pos || *end != ' ' || errno || x < INT_MIN || x > INT_MAX;
       pos = bad ? data.size() : end + 1 - data.c_str();
       v = x;
-    } else if (!(bad |= pos + 4 > data.size())) {
-      memcpy(&v, data.data() + pos, 4);
-      pos += 4;
+    } else if (!(bad |= pos + sizeof v > data.size())) {
+      memcpy(&v, data.data() + pos, sizeof v);
+      pos += sizeof v;
     }
   }
   void num(unsigned& v) { num(reinterpret_cast<int&>(v)); }
@@ -334,7 +334,7 @@ struct File : RefCountedObject {
     body(b);
     std::string stored = b.data;
     int size = stored.size(), level = settings.level;
-    if (level >= 1 && level <= 9) {
+    if (level >= Z_BEST_SPEED && level <= Z_BEST_COMPRESSION) {
       uLongf n = compressBound(size);
       stored.resize(n);
       compress2((Bytef*)&stored[0], &n, (const Bytef*)b.data.data(), size, level);
@@ -362,7 +362,7 @@ struct File : RefCountedObject {
     unsigned crc = 0;
     header(head, s, size, stored, crc);
     if (head.bad || size < 0 || (s.signature && crc != checksum(stored))) return false;
-    if (s.level >= 1 && s.level <= 9) {
+    if (s.level >= Z_BEST_SPEED && s.level <= Z_BEST_COMPRESSION) {
       std::string raw(size, '\0');
       uLongf n = size;
       if (uncompress((Bytef*)&raw[0], &n, (const Bytef*)stored.data(), stored.size()) != Z_OK || n != (uLongf)size) return false;
